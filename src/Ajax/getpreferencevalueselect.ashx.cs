@@ -37,7 +37,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                 sb.AppendFormat("[\"{0}\",\"{1}\"],", preferenceSelectvalue.PreferenceSelectValue, preferenceSelectvalue.PreferenceSelectGuid);
             }
 
-            string sql = "";
+            string sql = "[";
             if (prefSelectInfo.Count > 0)
             {
                 sql = sb.ToString().TrimEnd(',');

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="getattachmentpreference.ashx.cs" Class="VALRELIO.Services.Preference.Web.ajax.GetAttachmentPreference" %>
