@@ -34,7 +34,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
             sb.Append("[");
             foreach (PreferenceValueSelectInfo preferenceSelectvalue in prefSelectInfo)
             {
-                sb.AppendFormat("[\"{0}\",\"{1}\"],", preferenceSelectvalue.PreferenceSelectValue, preferenceSelectvalue.PreferenceSelectGuid);
+                sb.AppendFormat("[\"{0}\",\"{1}\"],", HttpUtility.JavaScriptStringEncode(preferenceSelectvalue.PreferenceSelectValue), preferenceSelectvalue.PreferenceSelectGuid);
             }
 
             string sql = "[";

@@ -40,7 +40,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                     }
 
                     arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"folder\",qtip:\"{4}\",text:\"{1}\",order:{2},leaf:{3}}}"
-                                                    , info.SectionID, info.SectionName, info.DispOrder.ToString(), isLeaf, info.SectionHint));
+                                                    , info.SectionID, HttpUtility.JavaScriptStringEncode(info.SectionName), info.DispOrder.ToString(), isLeaf, HttpUtility.JavaScriptStringEncode(info.SectionHint)));
 
                 }
 
@@ -70,7 +70,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                             IList<CategoryInfo> listCat = Category.GetChildrenByParentCatGuid(info.CatgGuid);
                             string isLeaf = listCat.Count > 0 ? "false" : "true";
                             arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"catg\",qtip:\"{4}\",text:\"{1}\",domainName:\"{2}\",leaf:{3}}}"
-                                                        , info.CatgGuid, info.CatgName, info.SectionName, isLeaf, info.CatgHimt));
+                                                        , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHimt)));
                         }
                     }
                     string str_nodes = "";
@@ -98,7 +98,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                         IList<CategoryInfo> listCat = Category.GetChildrenByParentCatGuid(info.CatgGuid);
                         string isLeaf = listCat.Count > 0 ? "false" : "true";
                         arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"catg\",qtip:\"{4}\",text:\"{1}\",domainName:\"{2}\",leaf:{3}}}"
-                                                    , info.CatgGuid, info.CatgName, info.SectionName, isLeaf, info.CatgHimt));
+                                                    , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHimt)));
                     }
 
                     string str_nodes = "";
