@@ -70,7 +70,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                             IList<CategoryInfo> listCat = Category.GetChildrenByParentCatGuid(info.CatgGuid);
                             string isLeaf = listCat.Count > 0 ? "false" : "true";
                             arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"catg\",qtip:\"{4}\",text:\"{1}\",domainName:\"{2}\",leaf:{3}}}"
-                                                        , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHimt)));
+                                                        , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHint)));
                         }
                     }
                     string str_nodes = "";
@@ -98,7 +98,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                         IList<CategoryInfo> listCat = Category.GetChildrenByParentCatGuid(info.CatgGuid);
                         string isLeaf = listCat.Count > 0 ? "false" : "true";
                         arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"catg\",qtip:\"{4}\",text:\"{1}\",domainName:\"{2}\",leaf:{3}}}"
-                                                    , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHimt)));
+                                                    , info.CatgGuid, HttpUtility.JavaScriptStringEncode(info.CatgName), HttpUtility.JavaScriptStringEncode(info.SectionName), isLeaf, HttpUtility.JavaScriptStringEncode(info.CatgHint)));
                     }
 
                     string str_nodes = "";

@@ -1,5 +1,5 @@
 CREATE TABLE Section (SectionID TEXT PRIMARY KEY, SectionName TEXT, DispOrder INTEGER, SectionHint TEXT);
-CREATE TABLE Category (CatgGuid TEXT PRIMARY KEY, SectionID TEXT, ParentCatgGuid TEXT, CatgName TEXT, CatgHimt TEXT);
+CREATE TABLE Category (CatgGuid TEXT PRIMARY KEY, SectionID TEXT, ParentCatgGuid TEXT, CatgName TEXT, CatgHint TEXT);
 CREATE TABLE PlatPreference (PreferenceGuid TEXT PRIMARY KEY, SectionID TEXT, CatgGuid TEXT, PreferenceKey TEXT, PreferenceValue TEXT);
 CREATE TABLE PreferenceValueSelect (PreferenceSelectGuid TEXT PRIMARY KEY, PreferenceGuid TEXT, PreferenceSelectValue TEXT);
 

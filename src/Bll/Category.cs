@@ -5,7 +5,7 @@ namespace VALRELIO.Services.Preference.Bll
 {
     public static class Category
     {
-        private const string Select = "SELECT c.CatgGuid, c.CatgName, c.ParentCatgGuid, c.CatgHimt, s.SectionName FROM Category c JOIN Section s ON s.SectionID = c.SectionID WHERE ";
+        private const string Select = "SELECT c.CatgGuid, c.CatgName, c.ParentCatgGuid, c.CatgHint, s.SectionName FROM Category c JOIN Section s ON s.SectionID = c.SectionID WHERE ";
 
         /// <summary>
         /// 取得命名空间下的所有分类

@@ -9,6 +9,6 @@ namespace VALRELIO.Services.Preference.Model
         public string CatgName { get; set; }
         public string SectionName { get; set; }
         public string ParentCatgGuid { get; set; }
-        public string CatgHimt { get; set; }
+        public string CatgHint { get; set; }
     }
 }
