@@ -32,9 +32,9 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                 StringBuilder arrSb = new StringBuilder();
                 foreach (SectionInfo info in lists)
                 {
-                    IList<CategoryInfo> listCategoris = Category.GetChildrenSectionID(info.SectionID);
+                    IList<CategoryInfo> listCategories = Category.GetChildrenSectionID(info.SectionID);
                     string isLeaf = "false";
-                    if (listCategoris.Count == 0)
+                    if (listCategories.Count == 0)
                     {
                        isLeaf = "true";
                     }
@@ -60,10 +60,10 @@ namespace VALRELIO.Services.Preference.Web.Ajax
             {   
                 StringBuilder arrSb = new StringBuilder();
 
-                IList<CategoryInfo> listCategoris = Category.GetChildrenSectionID(node);
-                if (listCategoris.Count > 0)
+                IList<CategoryInfo> listCategories = Category.GetChildrenSectionID(node);
+                if (listCategories.Count > 0)
                 {
-                    foreach (CategoryInfo info in listCategoris)
+                    foreach (CategoryInfo info in listCategories)
                     {
                         if (string.IsNullOrEmpty(info.ParentCatgGuid)) 
                         {
@@ -90,10 +90,10 @@ namespace VALRELIO.Services.Preference.Web.Ajax
             {
                 StringBuilder arrSb = new StringBuilder();
 
-                IList<CategoryInfo> listCategoris = Category.GetChildrenByParentCatGuid(node);
-                if (listCategoris.Count > 0)
+                IList<CategoryInfo> listCategories = Category.GetChildrenByParentCatGuid(node);
+                if (listCategories.Count > 0)
                 {
-                    foreach (CategoryInfo info in listCategoris)
+                    foreach (CategoryInfo info in listCategories)
                     {
                         IList<CategoryInfo> listCat = Category.GetChildrenByParentCatGuid(info.CatgGuid);
                         string isLeaf = listCat.Count > 0 ? "false" : "true";
