@@ -37,14 +37,14 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                 sb.AppendFormat("[\"{0}\",\"{1}\"],", HttpUtility.JavaScriptStringEncode(preferenceSelectvalue.PreferenceSelectValue), preferenceSelectvalue.PreferenceSelectGuid);
             }
 
-            string sql = "[";
+            string json = "[";
             if (prefSelectInfo.Count > 0)
             {
-                sql = sb.ToString().TrimEnd(',');
+                json = sb.ToString().TrimEnd(',');
             }
-            sql += "]";
+            json += "]";
 
-            context.Response.Write(string.Format("{0}", sql));
+            context.Response.Write(json);
         }
 
         public bool IsReusable
