@@ -19,14 +19,13 @@ namespace VALRELIO.Services.Preference.Web.ajax
         {
             context.Response.ContentType = "text/plain";
 
-            if (context.Request["type"] != null && context.Request["type"].ToString() == "50")
+            if (context.Request["type"] != null && context.Request["type"] == "50")
             {
                 string sectionID = context.Request.Form["sectionID"];
                 string key = context.Request.Form["key"];
 
-                Int64 val = 0;
                 AttachmentPreference iap = new AttachmentPreference();
-                val = iap.GetFileLimitMaxSize(sectionID, key);
+                Int64 val = iap.GetFileLimitMaxSize(sectionID, key);
                 context.Response.Write("{UploadFileMaxSize:'" + val + "'}");
             }
         }
