@@ -27,7 +27,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
             context.Response.ContentType = "text/html";
 
             //取得分类GUID
-            string catgGuid = System.Web.HttpContext.Current.Request.Form["id"];
+            string catgGuid = context.Request.Form["id"];
             int startIndex = 0;//分页使用
 
             int pageSize = 10;//分页使用
