@@ -40,7 +40,7 @@ namespace VALRELIO.Services.Preference.Web.Ajax
                     }
 
                     arrSb.Append(string.Format(",{{id:\"{0}\",typeID:\"folder\",qtip:\"{4}\",text:\"{1}\",order:{2},leaf:{3}}}"
-                                                    , info.SectionID, HttpUtility.JavaScriptStringEncode(info.SectionName), info.DispOrder.ToString(), isLeaf, HttpUtility.JavaScriptStringEncode(info.SectionHint)));
+                                                    , info.SectionID, HttpUtility.JavaScriptStringEncode(info.SectionName), info.DispOrder, isLeaf, HttpUtility.JavaScriptStringEncode(info.SectionHint)));
 
                 }
 
